@@ -298,8 +298,9 @@ namespace DiggThis.Forms
         private static bool IsValidCSSColor(string color)
         {
             // The pattern is not anchored, so the input counts only if it equals the whole match:
-            // a '#' and 1 to 6 hex digits. "#FFF" passes; "#FFG" matches only "#FF" and fails.
-            Regex r = new Regex(@"\#[a-fA-F0-9]{1,6}", RegexOptions.Compiled);
+            // a '#' and up to 6 hex digits, so a colour being typed passes from its '#' on. "#FFF"
+            // passes; "#FFG" matches only "#FF" and fails.
+            Regex r = new Regex(@"\#[a-fA-F0-9]{0,6}", RegexOptions.Compiled);
             string match = r.Match(color).Value;
             return color.Equals(match);
         }
@@ -1076,6 +1077,7 @@ namespace DiggThis.Forms
             this.Controls.Add(this.btnMyBlog);
             this.Controls.Add(this.tb);
             this.Name = "DiggThisEditor";
+            this.Size = new System.Drawing.Size(200, 500);
             this.tb.ResumeLayout(false);
             this.tpGeneral.ResumeLayout(false);
             this.pnlSubmission.ResumeLayout(false);
