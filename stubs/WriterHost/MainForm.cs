@@ -16,7 +16,7 @@ namespace WriterHost
     public class MainForm : Form, ISmartContentEditorSite
     {
         /// <summary>The editor's placeholder title, shown for a post without a title.</summary>
-        public const string BlankPostTitle = "Enter Post Title Here";
+        private const string BlankPostTitle = "Enter Post Title Here";
 
         private const string SamplePost =
             "<span class=postTitle>Hello from the host</span>\r\n" +
