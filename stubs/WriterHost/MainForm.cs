@@ -56,7 +56,7 @@ namespace WriterHost
             new ToolTip().SetToolTip(insert, info.Name + ": " + info.Description);
             Button publish = new Button();
             publish.Text = "Publish";
-            publish.Click += delegate { if (content != null) publishHtml.Text = plugin.GeneratePublishHtml(content, null); };
+            publish.Click += delegate { if (content != null) publishHtml.Text = Place(plugin.GeneratePublishHtml(content, null)); };
 
             FlowLayoutPanel bar = new FlowLayoutPanel();
             bar.Dock = DockStyle.Top;
@@ -66,6 +66,8 @@ namespace WriterHost
             TextBox post = Multiline(new PostView(), false);
             post.Text = postHtml.Replace("<span class=postTitle></span>", "<span class=postTitle>" + BlankPostTitle + "</span>");
             preview.SizeMode = PictureBoxSizeMode.CenterImage;
+            // Each edit loads the preview before the next one starts: Mono's loads can't overlap.
+            preview.WaitOnLoad = true;
             TableLayoutPanel panes = new TableLayoutPanel();
             panes.Dock = DockStyle.Fill;
             panes.ColumnCount = panes.RowCount = 2;
@@ -108,10 +110,18 @@ namespace WriterHost
         private void ShowEditorHtml()
         {
             string html = plugin.GenerateEditorHtml(content, null);
-            editorHtml.Text = html;
+            editorHtml.Text = Place(html);
             Match img = Regex.Match(html, "background-color: (?<color>[^;]*);.*src=\"file:///(?<path>[^\"]*)\"");
             preview.BackColor = ColorTranslator.FromHtml(img.Groups["color"].Value);
             preview.ImageLocation = Uri.UnescapeDataString(img.Groups["path"].Value);
+        }
+
+        /// <summary>Places the plug-in's HTML in the post as the content's layout says.</summary>
+        private string Place(string html)
+        {
+            ILayoutStyle layout = content.Layout;
+            return String.Format("<div style=\"float: {0}; margin: {1}px {2}px {3}px {4}px;\">{5}</div>",
+                layout.Alignment.ToString().ToLower(), layout.TopMargin, layout.RightMargin, layout.BottomMargin, layout.LeftMargin, html);
         }
 
         private static TextBox Multiline(TextBox box, bool readOnly)
