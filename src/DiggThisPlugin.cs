@@ -87,9 +87,14 @@ namespace DiggThis
 
                 // Clearing first leaves exactly the normal and compact previews attached, dropping
                 // any image from an earlier name.
+                // The images are written when added, so they are released right after.
                 content.Files.RemoveAll();
-                content.Files.AddImage(diggThisConfig.ImgFilename, System.Drawing.Image.FromHbitmap(hImgNormal), ImageFormat.Png);
-                content.Files.AddImage(diggThisConfig.ImgCompactFilename, System.Drawing.Image.FromHbitmap(hImgCompact), ImageFormat.Png);
+                using (Image imgNormal = System.Drawing.Image.FromHbitmap(hImgNormal))
+                using (Image imgCompact = System.Drawing.Image.FromHbitmap(hImgCompact))
+                {
+                    content.Files.AddImage(diggThisConfig.ImgFilename, imgNormal, ImageFormat.Png);
+                    content.Files.AddImage(diggThisConfig.ImgCompactFilename, imgCompact, ImageFormat.Png);
+                }
             }
 
             // This weird creation of IMG node elements is required 

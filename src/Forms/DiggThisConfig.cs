@@ -244,11 +244,12 @@ namespace DiggThis.Forms
             DiggThisConfig returnValue = GetInstance(content);
             // Any failure, such as a missing, locked or malformed file, is swallowed. The instance
             // is then returned with whatever the content held before, or with only the fields
-            // copied before the failure.
+            // copied before the failure. The file is closed in every case.
+            TextReader configReader = null;
             try
             {
                 XmlSerializer configSerializer = new XmlSerializer(typeof(DiggThisPersistableProperties));
-                TextReader configReader = new StreamReader(ConfigFile);
+                configReader = new StreamReader(ConfigFile);
                 DiggThisPersistableProperties configprops= configSerializer.Deserialize(configReader) as DiggThisPersistableProperties;
                 if(configprops!=null)
                 {
@@ -257,11 +258,17 @@ namespace DiggThis.Forms
                     // the content. For example, a file without TopMargin sets the top margin to 0.
                     configprops.ToDiggThisSettings(ref returnValue);
                 }
-                configReader.Close();
             }
             catch (Exception)
             {
                 //Silently don't really care about any errors regarding this file....
+            }
+            finally
+            {
+                if (configReader != null)
+                {
+                    configReader.Close();
+                }
             }
             return returnValue;
         }
