@@ -87,8 +87,8 @@ namespace DiggThis
 
                 // Clearing first leaves exactly the normal and compact previews attached, dropping
                 // any image from an earlier name.
-                // The images are written when added, so they are released right after.
                 content.Files.RemoveAll();
+                // The images are written when added, so they are released right after.
                 using (Image imgNormal = System.Drawing.Image.FromHbitmap(hImgNormal))
                 using (Image imgCompact = System.Drawing.Image.FromHbitmap(hImgCompact))
                 {
