@@ -238,13 +238,12 @@ namespace DiggThis.Forms
                     e.KeyCode == Keys.Right ||
                     e.KeyCode == Keys.Up ||
                     e.KeyCode == Keys.Down;
-                // Key codes 48-57 are D0-D9 and 65-70 are A-F, so only top-row digits and A-F get
-                // through. Numpad digits are suppressed. Text that is not typed, such as a paste,
-                // is still checked in ContentsChanged.
+                // Only top-row digits and A-F get through. Numpad digits are suppressed. Text that
+                // is not typed, such as a paste, is still checked in ContentsChanged.
                 if (!navigationKey)
                     e.SuppressKeyPress =
-                        !(((int)e.KeyCode > 47 && (int)e.KeyCode < 58) || 
-                          ((int)e.KeyCode > 64 && (int)e.KeyCode < 71));
+                        !((e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9) || 
+                          (e.KeyCode >= Keys.A && e.KeyCode <= Keys.F));
             }
             else 
                 e.SuppressKeyPress = !(e.Shift && e.KeyCode == Keys.D3);
