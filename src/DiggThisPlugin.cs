@@ -89,8 +89,8 @@ namespace DiggThis
                 // any image from an earlier name.
                 content.Files.RemoveAll();
                 // The images are written when added, so they are released right after.
-                using (Image imgNormal = System.Drawing.Image.FromHbitmap(hImgNormal))
-                using (Image imgCompact = System.Drawing.Image.FromHbitmap(hImgCompact))
+                using (Image imgNormal = Image.FromHbitmap(hImgNormal))
+                using (Image imgCompact = Image.FromHbitmap(hImgCompact))
                 {
                     content.Files.AddImage(diggThisConfig.ImgFilename, imgNormal, ImageFormat.Png);
                     content.Files.AddImage(diggThisConfig.ImgCompactFilename, imgCompact, ImageFormat.Png);
@@ -236,6 +236,6 @@ namespace DiggThis
             }
         }
 
-        #endregion Private methods
+        #endregion Public and private methods
     }
 }
